@@ -26,7 +26,9 @@ namespace System.ServiceProcess
             get
             {
                 if (status == null)
+                {
                     status = Read();
+                }
                 return status.Value;
             }
         }
@@ -54,7 +56,9 @@ namespace System.ServiceProcess
         private ServiceControllerStatus Read()
         {
             if (File.Exists(StateFile) && File.ReadAllText(StateFile).Trim() == "running")
+            {
                 return ServiceControllerStatus.Running;
+            }
             return ServiceControllerStatus.Stopped;
         }
 
@@ -62,7 +66,9 @@ namespace System.ServiceProcess
         {
             // Windows refuses to start a running service or stop a stopped one.
             if (Read() == state)
+            {
                 throw new InvalidOperationException(ServiceName + " is already " + text + ".");
+            }
             File.WriteAllText(StateFile, text + "\n");
         }
     }
