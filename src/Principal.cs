@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.ServiceProcess;
 using System.Diagnostics;
+using System.ComponentModel;
 
 namespace windows_tray
 {
@@ -90,7 +91,14 @@ namespace windows_tray
                 process.FileName = "net";
                 // Must name the same service as ServiceName in InitializeComponent.
                 process.Arguments = "start cumuluscloud";
-                Process.Start(process);                
+                try
+                {
+                    Process.Start(process)?.Dispose();
+                }
+                catch (Win32Exception)
+                {
+                    // Elevation declined, or no net command: the service stays as it is.
+                }
             }
         }
 
@@ -112,7 +120,14 @@ namespace windows_tray
                 process.Verb = ("runas");
                 process.FileName = "net";
                 process.Arguments = "stop cumuluscloud";
-                Process.Start(process);
+                try
+                {
+                    Process.Start(process)?.Dispose();
+                }
+                catch (Win32Exception)
+                {
+                    // Elevation declined, or no net command: the service stays as it is.
+                }
             }
         }
 

@@ -95,18 +95,34 @@ namespace windows_tray.Tests
 
         /// <summary>
         /// When the service controller refuses, the item falls back to the net command (stubs/net
-        /// here), which finds nothing to do.
+        /// here), which finds nothing to do; when net can't be started, as when the user declines
+        /// the elevation prompt, the item leaves the service as it is.
         /// </summary>
         [Theory]
-        [InlineData("running", "StartService")]
-        [InlineData("stopped", "StopService")]
-        public void RefusedItemFallsBackToNet(string state, string item)
+        [InlineData("running", "StartService", true)]
+        [InlineData("stopped", "StopService", true)]
+        [InlineData("running", "StartService", false)]
+        [InlineData("stopped", "StopService", false)]
+        public void RefusedItemFallsBackToNet(string state, string item, bool netFound)
         {
-            using (Principal form = FormWithService(state))
+            string path = Environment.GetEnvironmentVariable("PATH");
+            if (!netFound)
             {
-                Click(form, item);
-                Thread.Sleep(500);
-                Assert.Equal(state, State(form));
+                // The tests' own folder holds no net.
+                Environment.SetEnvironmentVariable("PATH", AppDomain.CurrentDomain.BaseDirectory);
+            }
+            try
+            {
+                using (Principal form = FormWithService(state))
+                {
+                    Click(form, item);
+                    Thread.Sleep(500);
+                    Assert.Equal(state, State(form));
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
             }
         }
 
