@@ -64,6 +64,9 @@ namespace windows_tray
         /// <param name="e"></param>
         private void Quit_Click(object sender, EventArgs e)
         {
+            // Under Mono, an icon still in the tray at exit crashes or hangs the program's end.
+            notifyStarted.Visible = false;
+            notifyStopped.Visible = false;
             Application.Exit();
         }
 

@@ -129,15 +129,18 @@ namespace windows_tray.Tests
         [Fact]
         public void QuitItemEndsTheProgram()
         {
+            Principal form = null;
             Thread program = new Thread(() =>
             {
-                Principal form = new Principal();
+                form = new Principal();
                 form.Shown += (sender, e) => Click(form, "Quit");
                 Application.Run(form);
             });
             program.IsBackground = true;
             program.Start();
             Assert.True(program.Join(30000));
+            Assert.False(((NotifyIcon)Field(form, "notifyStarted")).Visible);
+            Assert.False(((NotifyIcon)Field(form, "notifyStopped")).Visible);
         }
     }
 }
