@@ -90,7 +90,7 @@ namespace windows_tray
                 ProcessStartInfo process = new ProcessStartInfo();
                 // The runas verb asks Windows for elevation through a UAC prompt, which needs
                 // UseShellExecute, true by default on .NET Framework.
-                process.Verb = ("runas");
+                process.Verb = "runas";
                 process.FileName = "net";
                 // Must name the same service as ServiceName in InitializeComponent.
                 process.Arguments = "start cumuluscloud";
@@ -120,7 +120,7 @@ namespace windows_tray
             {
                 // Se não for possível parar, tentar executar como administrador
                 ProcessStartInfo process = new ProcessStartInfo();
-                process.Verb = ("runas");
+                process.Verb = "runas";
                 process.FileName = "net";
                 process.Arguments = "stop cumuluscloud";
                 try
